@@ -2,7 +2,7 @@ namespace DatabaseInventory__Web_
 {
     public partial class Login1
     {
-        protected global::System.Web.UI.HtmlControls.HtmlInputGenericControl txtUsername;
+        protected global::System.Web.UI.HtmlControls.HtmlInputControl txtUsername;
 
         protected global::System.Web.UI.HtmlControls.HtmlInputPassword txtPassword;
 
