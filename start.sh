@@ -8,6 +8,7 @@ WEB_PORT=${WEB_PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9000}
 SQL_PORT=14330   # the port that src/Web.config's SQLConn names
 RUN=$(mktemp -d)
+chmod 755 "$RUN"   # nginx workers write their temporary files here
 trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$RUN"' EXIT
 trap 'exit 0' INT TERM
 
