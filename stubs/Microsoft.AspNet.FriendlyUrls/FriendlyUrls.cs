@@ -96,7 +96,7 @@ namespace Microsoft.AspNet.FriendlyUrls
         {
             page.PreInit += (sender, e) =>
             {
-                if (string.Equals(page.MasterPageFile, "~/Site.Master", StringComparison.OrdinalIgnoreCase) && WebFormsFriendlyUrlResolver.IsMobileView(context))
+                if (page.MasterPageFile != null && string.Equals(VirtualPathUtility.ToAppRelative(page.MasterPageFile), "~/Site.Master", StringComparison.OrdinalIgnoreCase) && WebFormsFriendlyUrlResolver.IsMobileView(context))
                     page.MasterPageFile = "~/Site.Mobile.Master";
             };
         }
