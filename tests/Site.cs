@@ -16,6 +16,7 @@ namespace DatabaseInventory.Tests
     {
         public const string Url = "http://127.0.0.1:18080";
         readonly Process process;
+        readonly System.Text.StringBuilder log = new System.Text.StringBuilder();
 
         public Site()
         {
@@ -26,8 +27,8 @@ namespace DatabaseInventory.Tests
             start.Environment["WEB_PORT"] = "18080";
             start.Environment["FASTCGI_PORT"] = "19000";
             process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
+            process.OutputDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
+            process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
             var client = new Browser();
@@ -42,7 +43,7 @@ namespace DatabaseInventory.Tests
                 {
                 }
                 if (DateTime.Now > until || process.HasExited)
-                    throw new InvalidOperationException("The site did not start.");
+                    throw new InvalidOperationException("The site did not start:\n" + log);
             }
         }
 
