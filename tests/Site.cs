@@ -43,7 +43,10 @@ namespace DatabaseInventory.Tests
                 {
                 }
                 if (DateTime.Now > until || process.HasExited)
+                {
+                    Dispose();
                     throw new InvalidOperationException("The site did not start:\n" + log);
+                }
             }
         }
 
