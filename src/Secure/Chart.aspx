@@ -1,9 +1,12 @@
 <%@ Page Title="Charts" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Chart.aspx.cs" Inherits="DatabaseInventory__Web_.Secure.Chart" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <style>
+        .chart td, .chart th { padding: 0 1rem 0 0; }
+    </style>
     <div class="row">
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Servers and databases per operating system</h2>
-            <asp:Chart ID="Chart1" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart1" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -14,7 +17,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Windows servers and databases</h2>
-            <asp:Chart ID="Chart2" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart2" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -25,7 +28,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Linux servers and databases</h2>
-            <asp:Chart ID="Chart3" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart3" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -36,7 +39,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Servers per location</h2>
-            <asp:Chart ID="Chart4" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart4" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -47,7 +50,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Servers per server type</h2>
-            <asp:Chart ID="Chart5" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart5" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -58,7 +61,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Servers per location and server type</h2>
-            <asp:Chart ID="Chart6" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart6" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -69,7 +72,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Databases created per year</h2>
-            <asp:Chart ID="Chart7" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart7" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>
@@ -80,7 +83,7 @@
         </div>
         <div class="col-lg-6 mb-4">
             <h2 class="h6">Databases per location, server type and assignment</h2>
-            <asp:Chart ID="Chart8" runat="server" Width="600" Height="350" CssClass="table table-sm">
+            <asp:Chart ID="Chart8" runat="server" Width="600" Height="350">
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
                 </ChartAreas>

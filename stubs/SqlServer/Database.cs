@@ -237,29 +237,26 @@ namespace SqlServer
         {
             sql = StripComments(sql);
             var statements = new List<string>();
-            int depth = 0, start = 0;
-            bool quoted = false;
-            for (int i = 0; i <= sql.Length; i++)
+            int start = 0;
+            foreach (int end in TopLevel(sql, 0).Where(i => sql[i] == ';').Append(sql.Length))
             {
-                char c = i < sql.Length ? sql[i] : ';';
-                if (c == '\'')
-                    quoted = !quoted;
-                else if (!quoted && c == '(')
-                    depth++;
-                else if (!quoted && c == ')')
-                    depth--;
-                else if (!quoted && depth == 0 && c == ';')
-                {
-                    if (sql.Substring(start, i - start).Trim().Length > 0)
-                        statements.Add(sql.Substring(start, i - start));
-                    start = i + 1;
-                }
+                if (sql.Substring(start, end - start).Trim().Length > 0)
+                    statements.Add(sql.Substring(start, end - start));
+                start = end + 1;
             }
             return statements;
         }
 
+        static readonly Regex StatementKeyword = new Regex(@"(?<!\w)\G(SELECT|INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase);
+
         /// <summary>Where the statement under an IF starts: its first SELECT, INSERT, UPDATE or DELETE outside parentheses.</summary>
         static int TopLevelKeyword(string sql, int from)
+        {
+            return TopLevel(sql, from).Where(i => StatementKeyword.IsMatch(sql, i)).DefaultIfEmpty(-1).First();
+        }
+
+        /// <summary>The positions from here on that stand outside quotes and parentheses.</summary>
+        static IEnumerable<int> TopLevel(string sql, int from)
         {
             int depth = 0;
             bool quoted = false;
@@ -272,11 +269,9 @@ namespace SqlServer
                     depth++;
                 else if (!quoted && c == ')')
                     depth--;
-                else if (!quoted && depth == 0 && (i == 0 || !char.IsLetterOrDigit(sql[i - 1]) && sql[i - 1] != '_')
-                    && Regex.IsMatch(sql.Substring(i), @"^(SELECT|INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase))
-                    return i;
+                else if (!quoted && depth == 0)
+                    yield return i;
             }
-            return -1;
         }
     }
 }
