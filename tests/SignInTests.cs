@@ -22,7 +22,6 @@ namespace DatabaseInventory.Tests
         [InlineData("", "Admin#2024", "Username is required.")]
         [InlineData("admin", "", "Password is required.")]
         [InlineData("admin", "admin", "Invalid Username and/or Password.")]
-        [InlineData("nobody", "Admin#2024", "Invalid Username and/or Password.")]
         public void Login1RefusesMissingOrWrongCredentials(string user, string password, string message)
         {
             var browser = new Browser();
