@@ -59,9 +59,10 @@ namespace SqlServer
         /// <summary>Runs a batch of T-SQL statements and returns what each gave.</summary>
         public List<StatementResult> Execute(string sql, IDictionary<string, object> parameters)
         {
+            sql = StripComments(sql);
             lock (connection)
             {
-                Match create = Regex.Match(StripComments(sql), @"^\s*CREATE\s+PROC(?:EDURE)?\s+([\w\.\[\]]+)(.*?)\bAS\b(.*)$", Options);
+                Match create = Regex.Match(sql, @"^\s*CREATE\s+PROC(?:EDURE)?\s+([\w\.\[\]]+)(.*?)\bAS\b(.*)$", Options);
                 if (create.Success)
                 {
                     string body = create.Groups[3].Value.Trim();
@@ -232,10 +233,9 @@ namespace SqlServer
             return Regex.Replace(sql, @"('[^']*')|--[^\n]*|/\*.*?\*/", m => m.Groups[1].Success ? m.Value : " ", RegexOptions.Singleline);
         }
 
-        /// <summary>Splits a batch at the semicolons that stand outside quotes and parentheses.</summary>
+        /// <summary>Splits a batch, its comments stripped, at the semicolons that stand outside quotes and parentheses.</summary>
         static List<string> Split(string sql)
         {
-            sql = StripComments(sql);
             var statements = new List<string>();
             int start = 0;
             foreach (int end in TopLevel(sql, 0).Where(i => sql[i] == ';').Append(sql.Length))
