@@ -179,9 +179,13 @@ namespace SqlServer
             sql = Regex.Replace(sql, @"(\[?DBA_LIST\]?\s*\.\s*)?\[?dbo\]?\s*\.\s*", "", Options);
             sql = Regex.Replace(sql, @"\bCONVERT\s*\(\s*N?VARCHAR\s*\(\s*(\d+)\s*\)\s*,", "TO_VARCHAR($1,", Options);
             sql = Regex.Replace(sql, @"\bINT\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+PRIMARY\s+KEY\b", "INTEGER PRIMARY KEY AUTOINCREMENT", Options);
-            // SQL Server compares text without regard to case; so do the text columns of a created table.
+            // SQL Server compares text without regard to case, and refuses a value that is not a whole
+            // number in an INT column; so do the columns of a created table.
             if (Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE\b", Options))
+            {
                 sql = Regex.Replace(sql, @"\bN?VARCHAR\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", Options);
+                sql = Regex.Replace(sql, @"\b(\w+)\s+INT\b", "$0 CHECK (typeof($1) IN ('integer', 'null'))", Options);
+            }
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s*\(?\s*(\d+)\s*\)?", Options);
             if (top.Success)
                 sql = "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
