@@ -23,59 +23,50 @@ namespace DatabaseInventory__Web_
 
         protected void btnLogin_Click(object sender, EventArgs e)
         {
-            if (connString.Contains("DESKTOP"))
+            if (txtUsername.Value == string.Empty)
             {
-                Session["userName"] = "localUser";
-                Session["accessLevel"] = "Developer";
-                System.Web.Security.FormsAuthentication.SetAuthCookie(txtUsername.Value, false);
-                Response.Redirect("Secure/DatabaseList.aspx");
+                lblInvalid.Text = "Username is required.";
+                lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
+            }
+            else if (txtPassword.Value == string.Empty)
+            {
+                lblInvalid.Text = "Password is required.";
+                lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
             }
             else
             {
-                if (txtUsername.Value == string.Empty)
+                string selectZero = @"SELECT * FROM 
+                    (SELECT ID, USERNAME, 
+                    CONVERT(VARCHAR(100), DecryptByPassPhrase(@PASSPHRASE,[Password])) AS DECRYPT,
+                    ACCESS_LEVEL FROM[DBA_LIST].[dbo].[Users]
+                    ) AS innerTable WHERE USERNAME = @USERNAME AND DECRYPT = @PASSWORD";
+                using (SqlConnection conn = new SqlConnection(connString))
                 {
-                    lblInvalid.Text = "Username is required.";
-                    lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
-                }
-                else if (txtPassword.Value == string.Empty)
-                {
-                    lblInvalid.Text = "Password is required.";
-                    lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
-                }
-                else
-                {
-                    string selectZero = @"SELECT * FROM 
-                        (SELECT ID, USERNAME, 
-                        CONVERT(VARCHAR(100), DecryptByPassPhrase('key',[Password])) AS DECRYPT,
-                        ACCESS_LEVEL FROM[DBA_LIST].[dbo].[Users]
-                        ) AS innerTable WHERE USERNAME = @USERNAME AND DECRYPT = @PASSWORD";
-                    using (SqlConnection conn = new SqlConnection(connString))
+                    using (SqlCommand cmd = new SqlCommand(selectZero, conn))
                     {
-                        using (SqlCommand cmd = new SqlCommand(selectZero, conn))
+                        cmd.Parameters.AddWithValue("@USERNAME", txtUsername.Value);
+                        cmd.Parameters.AddWithValue("@PASSWORD", txtPassword.Value);
+                        cmd.Parameters.AddWithValue("@PASSPHRASE", ConfigurationManager.AppSettings["passPhrase"]);
+                        conn.Open();
+                        SqlDataReader rd = cmd.ExecuteReader();
+                        if (rd.Read())
                         {
-                            cmd.Parameters.AddWithValue("@USERNAME", txtUsername.Value);
-                            cmd.Parameters.AddWithValue("@PASSWORD", txtPassword.Value);
-                            conn.Open();
-                            SqlDataReader rd = cmd.ExecuteReader();
-                            if (rd.Read())
+                            if (rd.HasRows)
                             {
-                                if (rd.HasRows)
-                                {
-                                    Session["userName"] = rd[1].ToString();
-                                    Session["accessLevel"] = rd[3].ToString();
-                                    updateLastLogIn(Convert.ToInt32(rd[0]));
-                                    System.Web.Security.FormsAuthentication.SetAuthCookie(txtUsername.Value, false);
-                                    Response.Redirect("Secure/DatabaseList.aspx");
-                                }
+                                Session["userName"] = rd[1].ToString();
+                                Session["accessLevel"] = rd[3].ToString();
+                                updateLastLogIn(Convert.ToInt32(rd[0]));
+                                System.Web.Security.FormsAuthentication.SetAuthCookie(txtUsername.Value, false);
+                                Response.Redirect("Secure/DatabaseList.aspx");
                             }
-                            else
-                            {
-                                lblInvalid.Text = "Invalid Username and/or Password.";
-                                lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
-                            }
-                            rd.Close();
-                            conn.Close();
                         }
+                        else
+                        {
+                            lblInvalid.Text = "Invalid Username and/or Password.";
+                            lblInvalid.ForeColor = System.Drawing.Color.FromArgb(136, 8, 8);
+                        }
+                        rd.Close();
+                        conn.Close();
                     }
                 }
             }

@@ -23,7 +23,7 @@ namespace DatabaseInventory__Web_
         {
             string selectUser = @"SELECT * FROM 
                 (SELECT ID, USERNAME, 
-                CONVERT(VARCHAR(100), DecryptByPassPhrase('key',[Password])) AS DECRYPT,
+                CONVERT(VARCHAR(100), DecryptByPassPhrase(@PASSPHRASE,[Password])) AS DECRYPT,
                 ACCESS_LEVEL FROM[DBA_LIST].[dbo].[Users]
                 ) AS innerTable WHERE USERNAME = @USERNAME AND DECRYPT = @PASSWORD";
             using (SqlConnection conn = new SqlConnection(connString))
@@ -31,6 +31,7 @@ namespace DatabaseInventory__Web_
             {
                 cmd.Parameters.AddWithValue("@USERNAME", txtUsername.Value);
                 cmd.Parameters.AddWithValue("@PASSWORD", txtPassword.Value);
+                cmd.Parameters.AddWithValue("@PASSPHRASE", ConfigurationManager.AppSettings["passPhrase"]);
                 conn.Open();
                 int userId;
                 using (SqlDataReader rd = cmd.ExecuteReader())
