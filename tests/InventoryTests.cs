@@ -57,6 +57,9 @@ namespace DatabaseInventory.Tests
 
             browser.Post(new Dictionary<string, string> { [Field + "cboPort"] = "5432", ["__EVENTTARGET"] = "ctl00$MainContent$cboPort" });
             Assert.Equal("2", Footer(browser));
+            browser.Post(new Dictionary<string, string> { [Field + "btnSearch"] = "Search" });
+            browser.Post(new Dictionary<string, string> { [Field + "btnRefresh"] = "Refresh" });
+            Assert.Equal("2", Footer(browser));
             browser.Post(new Dictionary<string, string> { [Field + "cboStatus"] = "Offline", ["__EVENTTARGET"] = "ctl00$MainContent$cboStatus" });
             Assert.Equal("1", Footer(browser));
 
@@ -71,6 +74,8 @@ namespace DatabaseInventory.Tests
             Browser browser = OpenList();
             browser.Post(new Dictionary<string, string> { [Field + "txtSearch"] = "relpad", [Field + "btnSearch"] = "Search" });
             Assert.Equal("7", Footer(browser));
+            Browser other = OpenList();
+            other.Post(new Dictionary<string, string> { [Field + "txtSearch"] = "cebu", [Field + "btnSearch"] = "Search" });
             browser.Post(new Dictionary<string, string> { [Field + "btnExport"] = "Export" });
             Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", browser.Last.Content.Headers.ContentType.MediaType);
             Assert.Matches(@"^DatabaseList_\d{14}\.xlsx$", browser.Last.Content.Headers.ContentDisposition.FileName);
@@ -99,10 +104,18 @@ namespace DatabaseInventory.Tests
             Assert.Equal("RENAMED_DB", Record(browser, "3")[7]);
             browser.Get("/Secure/DatabaseList.aspx");
             Assert.Equal("RENAMED_DB", Record(browser, "3")[7]);
+
+            // A search typed but not run narrows the edit form's lists; the record's own values still fill it.
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = "ctl00$MainContent$dgv", ["__EVENTARGUMENT"] = "Editx$9" });
+            browser.Post(new Dictionary<string, string> { [Field + "txtSearch"] = "eastave", ["__EVENTTARGET"] = "ctl00$MainContent$dgv", ["__EVENTARGUMENT"] = "Editx$2" });
+            Assert.Equal("3", browser.Value("lblhf_id"));
+            Assert.Equal("RENAMED_DB", browser.Value("txtDBName"));
+            Assert.Equal("192.0.2.10", browser.Value("txtPrivateIP"));
+            Assert.Contains("<option selected=\"selected\" value=\"CLOUD\">", browser.Page);
         }
 
         [Fact]
-        public void UpdateWithARequiredFieldEmptySavesNothing()
+        public void UpdateWithARequiredFieldEmptyOrAPortNotANumberSavesNothing()
         {
             Browser browser = OpenList();
             browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = "ctl00$MainContent$dgv", ["__EVENTARGUMENT"] = "Editx$3" });
@@ -115,9 +128,15 @@ namespace DatabaseInventory.Tests
             Assert.Equal("System name is required.", browser.Text("RequiredFieldValidator8"));
             Assert.DoesNotContain("alert(", browser.Page);
 
+            browser.Post(new Dictionary<string, string> { [Field + "txtSystemName"] = systemName, [Field + "txtPort"] = "14x3", [Field + "btnUpdate"] = "Update" });
+            Assert.Contains("alert('Record has not been updated.');", browser.Page);
+            Assert.Contains("openModal();", browser.Page);
+            Assert.Equal("14x3", browser.Value("txtPort"));
+
             browser.Get("/Secure/DatabaseList.aspx");
             Assert.Equal(systemName, Record(browser, "4")[9]);
             Assert.NotEqual("NOT_SAVED", Record(browser, "4")[7]);
+            Assert.Equal("1433", Record(browser, "4")[8]);
         }
     }
 }

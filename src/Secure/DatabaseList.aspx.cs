@@ -19,11 +19,10 @@ namespace DatabaseInventory__Web_.Secure
         /// </summary>
         public string connString = ConfigurationManager.ConnectionStrings["SQLConn"].ConnectionString;
         /// <summary>
-        /// Static, so one table is shared by every request and user; btnExport_Click writes
-        /// whatever the most recent loadData call loaded, which may come from another user's
-        /// filters.
+        /// Kept in the session, so each user has one table; btnExport_Click writes whatever that
+        /// user's most recent loadData call loaded.
         /// </summary>
-        static DataTable dt;
+        DataTable dt { get { return (DataTable)Session["dt"]; } set { Session["dt"] = value; } }
         /// <summary>
         /// Spliced into CONCAT(...) as raw SQL text in both populateDropdown and loadData, so it
         /// has to be a valid comma-separated list of column expressions.
@@ -55,8 +54,8 @@ namespace DatabaseInventory__Web_.Secure
                 int id = (int)dgv.DataKeys[rowIndex]["ID"];
 
                 lblhf_id.Value = id.ToString();
-                // The lists are filled before populdateDetails sets their Text; setting Text to a
-                // value the list doesn't contain throws, and the empty catch then swallows it.
+                // The lists are filled before populdateDetails selects the record's values in them;
+                // a value the narrowed list doesn't hold is added to it first.
                 populateDropdown("server_type", cboServerType);
                 populateDropdown("location", cboLocation);
                 populateDropdown("assignment", cboAssignment);
@@ -77,6 +76,8 @@ namespace DatabaseInventory__Web_.Secure
 
         private void populateDropdown(String col, DropDownList cbo)
         {
+            // The list's selection is kept across the rebuild, so a chosen filter stays chosen.
+            String selected = cbo.SelectedValue;
             cbo.Items.Clear();
 
             using (SqlConnection conn = new SqlConnection(connString))
@@ -129,6 +130,10 @@ namespace DatabaseInventory__Web_.Secure
                     {
                         cbo.Items.Add(dt.Rows[i][0].ToString());
                     }
+                    if (cbo.Items.FindByValue(selected) != null)
+                    {
+                        cbo.SelectedValue = selected;
+                    }
 
                     dt.Dispose();
                     reader.Close();
@@ -136,6 +141,7 @@ namespace DatabaseInventory__Web_.Secure
                 }
                 catch (Exception)
                 {
+                    MsgBox("The list could not be loaded.");
                 }
             }
         }
@@ -159,15 +165,15 @@ namespace DatabaseInventory__Web_.Secure
                     // found, the form keeps the values it already had.
                     foreach (DataRow row in dt.Rows)
                     {
-                        cboServerType.Text = row["server_type"].ToString();
-                        cboLocation.Text = row["location"].ToString();
+                        selectText(cboServerType, row["server_type"].ToString());
+                        selectText(cboLocation, row["location"].ToString());
                         txtPrivateIP.Value = row["private_ip"].ToString();
                         txtPublicIP.Value = row["public_ip"].ToString();
                         txtInstanceName.Value = row["instance_name"].ToString();
                         txtDBName.Value = row["database_name"].ToString();
                         txtPort.Value = row["port"].ToString();
                         txtSystemName.Value = row["System_Name"].ToString();
-                        cboAssignment.Text = row["Assignment"].ToString();
+                        selectText(cboAssignment, row["Assignment"].ToString());
                         txtRemarksx.Value = row["remarks"].ToString();
                     }
 
@@ -180,6 +186,15 @@ namespace DatabaseInventory__Web_.Secure
                 {
                 }
             }
+        }
+
+        private void selectText(DropDownList cbo, String text)
+        {
+            if (cbo.Items.FindByValue(text) == null)
+            {
+                cbo.Items.Add(text);
+            }
+            cbo.Text = text;
         }
 
         protected void btnUpdate_Click(object sender, EventArgs e)
@@ -238,6 +253,9 @@ namespace DatabaseInventory__Web_.Secure
                     }
                     catch (Exception)
                     {
+                        // Reopens the modal with the user's changes, so they can be mended and saved.
+                        ClientScript.RegisterStartupScript(GetType(), "Popup", "openModal();", true);
+                        MsgBox("Record has not been updated.");
                     }
                 }
             }
@@ -358,8 +376,8 @@ namespace DatabaseInventory__Web_.Secure
 
             using (XLWorkbook wb = new XLWorkbook())
             {
-                // This exports the static table from the last loadData call, not the current grid
-                // page; if no load has run since the application started, dt is null.
+                // This exports the session's table from the last loadData call, not the current grid
+                // page; if no load has run in this session, dt is null.
                 wb.Worksheets.Add(dt, "Sheet1").Columns().AdjustToContents();
                 Response.Clear();
                 Response.Buffer = true;
