@@ -35,14 +35,14 @@ namespace DatabaseInventory__Web_
             }
             else
             {
-                string selectZero = @"SELECT * FROM 
+                string selectUser = @"SELECT * FROM 
                     (SELECT ID, USERNAME, 
                     CONVERT(VARCHAR(100), DecryptByPassPhrase(@PASSPHRASE,[Password])) AS DECRYPT,
                     ACCESS_LEVEL FROM[DBA_LIST].[dbo].[Users]
                     ) AS innerTable WHERE USERNAME = @USERNAME AND DECRYPT = @PASSWORD";
                 using (SqlConnection conn = new SqlConnection(connString))
                 {
-                    using (SqlCommand cmd = new SqlCommand(selectZero, conn))
+                    using (SqlCommand cmd = new SqlCommand(selectUser, conn))
                     {
                         cmd.Parameters.AddWithValue("@USERNAME", txtUsername.Value);
                         cmd.Parameters.AddWithValue("@PASSWORD", txtPassword.Value);
