@@ -319,7 +319,7 @@ namespace DatabaseInventory__Web_.Secure
                     dgv.DataSource = dt;
                     dgv.DataBind();
                     reader.Close();
-                    // Dispose does not clear the rows, so the static table stays usable for the
+                    // Dispose does not clear the rows, so the session's table stays usable for the
                     // footer count and for export.
                     dt.Dispose();
                     conn.Close();
