@@ -34,8 +34,7 @@ namespace DatabaseInventory__Web_.Secure
             // user's selection from view state.
             if (!IsPostBack)
             {
-                DataTable yearData = new DataTable();
-                yearData = dgvYear();
+                DataTable yearData = dgvYear();
                 dgv.DataSource = yearData;
                 dgv.DataBind();
 
@@ -105,7 +104,7 @@ namespace DatabaseInventory__Web_.Secure
                     scn.Open();
                     SqlCommand cmd = new SqlCommand("[dbo].[SP_CHARTLIST]", scn);
                     cmd.CommandType = CommandType.StoredProcedure;
-                    cmd.Parameters.AddWithValue("@report", "OVERALL");
+                    cmd.Parameters.AddWithValue("@report", rpt);
 
                     SqlDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
@@ -118,9 +117,9 @@ namespace DatabaseInventory__Web_.Secure
                         chart.Series["s1"].Color = Color.FromArgb(186, 223, 215);
                         chartSettings(chart, "s1", rpt);
 
-                        Chart1.Series["s2"].LegendText = "DATABASE";
-                        Chart1.Series["s2"].Points.AddXY(dr[0], dr[2]);
-                        Chart1.Series["s2"].Color = Color.FromArgb(248, 228, 219);
+                        chart.Series["s2"].LegendText = "DATABASE";
+                        chart.Series["s2"].Points.AddXY(dr[0], dr[2]);
+                        chart.Series["s2"].Color = Color.FromArgb(248, 228, 219);
                         chartSettings(chart, "s2", rpt);
                     }
                     dr.Close();
@@ -503,9 +502,8 @@ namespace DatabaseInventory__Web_.Secure
         protected void cboYear_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataTable data = new DataTable();
-            DataTable yearData = new DataTable();
+            DataTable yearData = dgvYear();
 
-            yearData = dgvYear();
             if (cboYear.SelectedValue == "All")
             {
                 dgv.DataSource = yearData;
@@ -520,9 +518,7 @@ namespace DatabaseInventory__Web_.Secure
                 // name only, so every copied value is held as a string.
                 for (int i = 0; i < yearData.Columns.Count; i++)
                 {
-                    DataColumn column = new DataColumn();
-                    column.ColumnName = yearData.Columns[i].ColumnName;
-                    data.Columns.Add(column.ColumnName);
+                    data.Columns.Add(yearData.Columns[i].ColumnName);
                 }
 
                 for (int i = 0; i < foundDataYear.Length; i++)
